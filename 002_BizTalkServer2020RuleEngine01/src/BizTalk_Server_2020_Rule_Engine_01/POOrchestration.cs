@@ -50,18 +50,6 @@ namespace PurchaseOrderSystem {
         }
     }
     
-    [Microsoft.XLANGs.BaseTypes.MessageTypeAttribute(Microsoft.XLANGs.BaseTypes.EXLangSAccess.ePublic, Microsoft.XLANGs.BaseTypes.EXLangSMessageInfo.eThirdKind, @"PurchaseOrderSystem.PO", new System.Type[] {typeof(global::PurchaseOrderSystem.PO)}, new string[] {}, new System.Type[] {}, 0, @"http://PurchaseOrderSystem.PO#PORequest")]
-    [global::System.SerializableAttribute()]
-    internal sealed class __messagetype_PurchaseOrderSystem_PO : Microsoft.BizTalk.XLANGs.BTXEngine.BTXMessage {
-        private void __CreatePartWrappers() {
-        }
-        
-        public __messagetype_PurchaseOrderSystem_PO(string msgName, Microsoft.XLANGs.Core.Context ctx) : 
-                base(msgName, ctx) {
-            this.__CreatePartWrappers();
-        }
-    }
-    
     [Microsoft.XLANGs.BaseTypes.PortType(Microsoft.XLANGs.BaseTypes.EXLangSAccess.eInternal, @"")]
     [Microsoft.XLANGs.BaseTypes.PortTypeOperation(@"Incoming", new System.Type[] {typeof(global::PurchaseOrderSystem.__messagetype_PurchaseOrderSystem_PO)}, new string[] {})]
     [global::System.Serializable()]

@@ -4,6 +4,7 @@ namespace PurchaseOrderSystem {
     using System.Reflection;
     using System;
     using Microsoft.XLANGs.RuntimeTypes;
+    using Microsoft.BizTalk.XLANGs.BTXEngine;
     using System.Collections;
     using System.Diagnostics;
     
