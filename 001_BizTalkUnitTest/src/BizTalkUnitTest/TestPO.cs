@@ -33,5 +33,15 @@ namespace BizTalkUnitTest
 			
 			bizUnit.RunTest();
 		}		
+		
+		[Test]
+		public void ValidatePO_WithoutAmount()
+		{
+			BizUnit bizUnit;
+
+			bizUnit = new BizUnit(@"C:\PurchaseOrderSystem\TestCases\Test_3_POSystem.xml");
+			
+			bizUnit.RunTest();
+		}
 	}
 }
