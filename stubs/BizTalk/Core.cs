@@ -293,11 +293,7 @@ namespace Microsoft.XLANGs.Core
 
         protected void FinalConstruct() { }
 
-        public bool PreProgressInc(Segment s, Context ctx, int progress)
-        {
-            s.Progress = progress;
-            return true;
-        }
+        public bool PreProgressInc(Segment s, Context ctx, int progress) { return PostProgressInc(s, ctx, progress); }
 
         public bool PostProgressInc(Segment s, Context ctx, int progress)
         {
