@@ -1,9 +1,11 @@
 // Stand-in for BizTalk Server's host and its FILE adapter: loads the application, binds the orchestration's
 // logical ports to folders (PORT=FOLDER), polls the receive folder for *.xml and activates one instance of the
-// orchestration for each document of the message type that it subscribes to. It runs until stopped.
+// orchestration for each document of the message type that it subscribes to. A file that is not yet whole XML
+// (still being written) stays, and is read again once it changes. It runs until stopped.
 namespace Microsoft.BizTalk.XLANGs.BTXEngine
 {
     using System;
+    using System.Collections.Generic;
     using System.IO;
     using System.Linq;
     using System.Reflection;
@@ -14,6 +16,9 @@ namespace Microsoft.BizTalk.XLANGs.BTXEngine
 
     static class Host
     {
+        // *.xml files that could not be read whole, with their write time and length then
+        static readonly Dictionary<string, Tuple<DateTime, long>> unread = new Dictionary<string, Tuple<DateTime, long>>();
+
         static int Main(string[] args)
         {
             if (args.Length < 2)
@@ -35,8 +40,12 @@ namespace Microsoft.BizTalk.XLANGs.BTXEngine
             {
                 foreach (string file in Directory.GetFiles(folder, "*.xml"))
                 {
+                    Tuple<DateTime, long> state = null, seen;
                     try
                     {
+                        state = Tuple.Create(File.GetLastWriteTimeUtc(file), new FileInfo(file).Length);
+                        if (unread.TryGetValue(file, out seen) && seen.Equals(state))
+                            continue;
                         XmlDocument document = new XmlDocument { PreserveWhitespace = true };
                         document.Load(file);
                         File.Delete(file);
@@ -45,6 +54,11 @@ namespace Microsoft.BizTalk.XLANGs.BTXEngine
                             Console.Error.WriteLine("{0}: no subscription for message type {1}", file, documentType);
                         else if (create().Run(document))
                             Console.WriteLine("{0}: {1} completed", file, type.Name);
+                    }
+                    catch (XmlException e)
+                    {
+                        unread[file] = state;
+                        Console.Error.WriteLine("{0}: {1}", file, e.Message);
                     }
                     catch (Exception e)
                     {
