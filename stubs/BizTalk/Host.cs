@@ -16,9 +16,6 @@ namespace Microsoft.BizTalk.XLANGs.BTXEngine
 
     static class Host
     {
-        // *.xml files that could not be read whole, with their write time and length then
-        static readonly Dictionary<string, Tuple<DateTime, long>> unread = new Dictionary<string, Tuple<DateTime, long>>();
-
         static int Main(string[] args)
         {
             if (args.Length < 2)
@@ -35,6 +32,8 @@ namespace Microsoft.BizTalk.XLANGs.BTXEngine
             Type messageClass = port.Operations.First(o => o.Name == subscription.OperationName).MessageType;
             string messageType = ((MessageTypeAttribute)messageClass.GetCustomAttributes(typeof(MessageTypeAttribute), false)[0]).MessageType;
             string folder = Service.Bindings[port.Name];
+            // *.xml files that could not be read whole, with their write time and length then
+            Dictionary<string, Tuple<DateTime, long>> unread = new Dictionary<string, Tuple<DateTime, long>>();
             Console.WriteLine("{0} enlisted: {1} receives {2} from {3}", type.FullName, port.Name, messageType, folder);
             while (true)
             {
@@ -43,7 +42,8 @@ namespace Microsoft.BizTalk.XLANGs.BTXEngine
                     Tuple<DateTime, long> state = null, seen;
                     try
                     {
-                        state = Tuple.Create(File.GetLastWriteTimeUtc(file), new FileInfo(file).Length);
+                        FileInfo info = new FileInfo(file);
+                        state = Tuple.Create(info.LastWriteTimeUtc, info.Length);
                         if (unread.TryGetValue(file, out seen) && seen.Equals(state))
                             continue;
                         XmlDocument document = new XmlDocument { PreserveWhitespace = true };
