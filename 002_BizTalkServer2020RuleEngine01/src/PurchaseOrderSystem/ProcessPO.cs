@@ -836,7 +836,7 @@ namespace PurchaseOrderSystem {
         public StopConditions segment0(StopConditions stopOn) {
             Segment s = _segments[0];
             Context ctx = ((Context)(_stateMgrs[0]));
-            __ProcessPO_1 _exceptionHandler0 = ((__ProcessPO_1)(_stateMgrs[1]));
+            __ProcessPO_1 _bodyContext1 = ((__ProcessPO_1)(_stateMgrs[1]));
             __ProcessPO_root_0 _rootContext0 = ((__ProcessPO_root_0)(_stateMgrs[0]));
             switch (s.Progress) {
                 case 0:
@@ -856,14 +856,14 @@ namespace PurchaseOrderSystem {
                         return StopConditions.Initialized;
                     }
                 case 1:
-                    _exceptionHandler0 = new __ProcessPO_1(this);
-                    _stateMgrs[1] = _exceptionHandler0;
+                    _bodyContext1 = new __ProcessPO_1(this);
+                    _stateMgrs[1] = _bodyContext1;
                     if (!this.PostProgressInc(s, ctx, 2)) {
                         return Microsoft.XLANGs.Core.StopConditions.Paused;
                     }
                     goto case 2;
                 case 2:
-                    _rootContext0.StartContext(s, _exceptionHandler0);
+                    _rootContext0.StartContext(s, _bodyContext1);
                     if (!this.PostProgressInc(s, ctx, 3)) {
                         return Microsoft.XLANGs.Core.StopConditions.Paused;
                     }
@@ -877,7 +877,7 @@ namespace PurchaseOrderSystem {
                     }
                     goto case 4;
                 case 4:
-                    _exceptionHandler0.Finally();
+                    _bodyContext1.Finally();
                     this.ServiceDone(s, (Context)_stateMgrs[0]);
                     _rootContext0.OnCommit();
                     break;
@@ -889,7 +889,7 @@ namespace PurchaseOrderSystem {
             Envelope env;
             Segment s = _segments[1];
             Context ctx = ((Context)(_stateMgrs[1]));
-            __ProcessPO_1 _exceptionHandler0 = ((__ProcessPO_1)(_stateMgrs[1]));
+            __ProcessPO_1 _bodyContext1 = ((__ProcessPO_1)(_stateMgrs[1]));
             __ProcessPO_root_0 _rootContext0 = ((__ProcessPO_root_0)(_stateMgrs[0]));
             switch (s.Progress) {
                 case 0:
@@ -917,17 +917,17 @@ namespace PurchaseOrderSystem {
                     }
                     goto case 3;
                 case 3:
-                    if (!POInPort.GetMessageId(_rootContext0.__subWrapper0.getSubscription((Microsoft.XLANGs.Core.Service)(this)), s, _exceptionHandler0, out env)) {
+                    if (!POInPort.GetMessageId(_rootContext0.__subWrapper0.getSubscription((Microsoft.XLANGs.Core.Service)(this)), s, _bodyContext1, out env)) {
                         return Microsoft.XLANGs.Core.StopConditions.Blocked;
                     }
-                    if ((_exceptionHandler0.__POMsg != null)) {
-                        ctx.UnrefMessage(_exceptionHandler0.__POMsg);
+                    if ((_bodyContext1.__POMsg != null)) {
+                        ctx.UnrefMessage(_bodyContext1.__POMsg);
                     }
-                    _exceptionHandler0.__POMsg = new __messagetype_PurchaseOrderSystem_PO("POMsg", _exceptionHandler0);
-                    ctx.RefMessage(_exceptionHandler0.__POMsg);
-                    POInPort.ReceiveMessage(0, env, _exceptionHandler0.__POMsg, null, (Context)_stateMgrs[1], s);
+                    _bodyContext1.__POMsg = new __messagetype_PurchaseOrderSystem_PO("POMsg", _bodyContext1);
+                    ctx.RefMessage(_bodyContext1.__POMsg);
+                    POInPort.ReceiveMessage(0, env, _bodyContext1.__POMsg, null, (Context)_stateMgrs[1], s);
                     if ((POInPort != null)) {
-                        POInPort.Close(_exceptionHandler0, s);
+                        POInPort.Close(_bodyContext1, s);
                         POInPort = null;
                     }
                     if (!this.PostProgressInc(s, ctx, 4)) {
@@ -939,7 +939,7 @@ namespace PurchaseOrderSystem {
                         return Microsoft.XLANGs.Core.StopConditions.Paused;
                     }
                     EventData __event0 = new EventData(Operation.End | Operation.Receive);
-                    __event0.Messages.Add(_exceptionHandler0.__POMsg);
+                    __event0.Messages.Add(_bodyContext1.__POMsg);
                     __event0.PortName = "POInPort";
                     this.Tracker.FireEvent(ProcessPO.__eventLocations[2], __event0, _stateMgrs[1].TrackDataStream);
                     if (this.IsDebugged) {
@@ -981,16 +981,16 @@ namespace PurchaseOrderSystem {
                     }
                     goto case 9;
                 case 9:
-                    __messagetype_PurchaseOrderSystem_POA __msg2 = new __messagetype_PurchaseOrderSystem_POA("POAckMsg", _exceptionHandler0);
+                    __messagetype_PurchaseOrderSystem_POA __msg2 = new __messagetype_PurchaseOrderSystem_POA("POAckMsg", _bodyContext1);
                     this.ApplyTransform(typeof(PO_To_POA_Map), new object[] {
                                 __msg2.part}, new object[] {
-                                _exceptionHandler0.__POMsg.part});
-                    if ((_exceptionHandler0.__POAckMsg != null)) {
-                        ctx.UnrefMessage(_exceptionHandler0.__POAckMsg);
+                                _bodyContext1.__POMsg.part});
+                    if ((_bodyContext1.__POAckMsg != null)) {
+                        ctx.UnrefMessage(_bodyContext1.__POAckMsg);
                     }
-                    _exceptionHandler0.__POAckMsg = __msg2;
-                    ctx.RefMessage(_exceptionHandler0.__POAckMsg);
-                    _exceptionHandler0.__POAckMsg.ConstructionCompleteEvent(true);
+                    _bodyContext1.__POAckMsg = __msg2;
+                    ctx.RefMessage(_bodyContext1.__POAckMsg);
+                    _bodyContext1.__POAckMsg.ConstructionCompleteEvent(true);
                     if (!this.PostProgressInc(s, ctx, 10)) {
                         return Microsoft.XLANGs.Core.StopConditions.Paused;
                     }
@@ -1000,8 +1000,8 @@ namespace PurchaseOrderSystem {
                         return Microsoft.XLANGs.Core.StopConditions.Paused;
                     }
                     EventData __event1 = new EventData(Operation.End | Operation.Construct);
-                    __event1.Messages.Add(_exceptionHandler0.__POAckMsg);
-                    __event1.Messages.Add(_exceptionHandler0.__POMsg);
+                    __event1.Messages.Add(_bodyContext1.__POAckMsg);
+                    __event1.Messages.Add(_bodyContext1.__POMsg);
                     this.Tracker.FireEvent(ProcessPO.__eventLocations[6], __event1, _stateMgrs[1].TrackDataStream);
                     if (this.IsDebugged) {
                         return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
@@ -1042,7 +1042,7 @@ namespace PurchaseOrderSystem {
                     }
                     goto case 15;
                 case 15:
-                    if (!_exceptionHandler0.PrepareToPendingCommit(s)) {
+                    if (!_bodyContext1.PrepareToPendingCommit(s)) {
                         return Microsoft.XLANGs.Core.StopConditions.Blocked;
                     }
                     if (!this.PostProgressInc(s, ctx, 16)) {
@@ -1053,9 +1053,9 @@ namespace PurchaseOrderSystem {
                     if (!this.PreProgressInc(s, ctx, 17)) {
                         return Microsoft.XLANGs.Core.StopConditions.Paused;
                     }
-                    POAckPort.SendMessage(0, _exceptionHandler0.__POAckMsg, null, null, _exceptionHandler0, s, Microsoft.XLANGs.Core.ActivityFlags.None);
+                    POAckPort.SendMessage(0, _bodyContext1.__POAckMsg, null, null, _bodyContext1, s, Microsoft.XLANGs.Core.ActivityFlags.None);
                     if ((POAckPort != null)) {
-                        POAckPort.Close(_exceptionHandler0, s);
+                        POAckPort.Close(_bodyContext1, s);
                         POAckPort = null;
                     }
                     if (((stopOn & StopConditions.OutgoingRqst) 
@@ -1070,14 +1070,14 @@ namespace PurchaseOrderSystem {
                         return Microsoft.XLANGs.Core.StopConditions.Paused;
                     }
                     EventData __event2 = new EventData(Operation.End | Operation.Send);
-                    __event2.Messages.Add(_exceptionHandler0.__POAckMsg);
+                    __event2.Messages.Add(_bodyContext1.__POAckMsg);
                     __event2.PortName = "POAckPort";
                     this.Tracker.FireEvent(ProcessPO.__eventLocations[10], __event2, _stateMgrs[1].TrackDataStream);
-                    if ((((_exceptionHandler0 != null) 
-                                && (_exceptionHandler0.__POAckMsg != null))))
+                    if ((((_bodyContext1 != null) 
+                                && (_bodyContext1.__POAckMsg != null))))
                     {
-                        ctx.UnrefMessage(_exceptionHandler0.__POAckMsg);
-                        _exceptionHandler0.__POAckMsg = null;
+                        ctx.UnrefMessage(_bodyContext1.__POAckMsg);
+                        _bodyContext1.__POAckMsg = null;
                     }
                     if (this.IsDebugged) {
                         return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
@@ -1093,7 +1093,7 @@ namespace PurchaseOrderSystem {
                     }
                     goto case 19;
                 case 19:
-                    bool __expressionStatementResult0 = (System.Convert.ToInt32(_exceptionHandler0.__POMsg.GetPropertyValueThrows(typeof(PurchaseOrderSystem.PropertySchema.POAmount))) < 1000);
+                    bool __expressionStatementResult0 = (System.Convert.ToInt32(_bodyContext1.__POMsg.GetPropertyValueThrows(typeof(PurchaseOrderSystem.PropertySchema.POAmount))) < 1000);
                     if (!__expressionStatementResult0) {
                         if (!this.PostProgressInc(s, ctx, 24)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
@@ -1116,17 +1116,17 @@ namespace PurchaseOrderSystem {
                     }
                     goto case 21;
                 case 21:
-                    __messagetype_PurchaseOrderSystem_PO __msg3 = new __messagetype_PurchaseOrderSystem_PO("POOut", _exceptionHandler0);
-                    __msg3.CopyFrom(_exceptionHandler0.__POMsg);
+                    __messagetype_PurchaseOrderSystem_PO __msg3 = new __messagetype_PurchaseOrderSystem_PO("POOut", _bodyContext1);
+                    __msg3.CopyFrom(_bodyContext1.__POMsg);
                     Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;
                     __msg3.SetPropertyValue(typeof(PurchaseOrderSystem.PropertySchema.POStatus), "APPROVED");
                     Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;
-                    if ((_exceptionHandler0.__POOut != null)) {
-                        ctx.UnrefMessage(_exceptionHandler0.__POOut);
+                    if ((_bodyContext1.__POOut != null)) {
+                        ctx.UnrefMessage(_bodyContext1.__POOut);
                     }
-                    _exceptionHandler0.__POOut = __msg3;
-                    ctx.RefMessage(_exceptionHandler0.__POOut);
-                    _exceptionHandler0.__POOut.ConstructionCompleteEvent(false);
+                    _bodyContext1.__POOut = __msg3;
+                    ctx.RefMessage(_bodyContext1.__POOut);
+                    _bodyContext1.__POOut.ConstructionCompleteEvent(false);
                     if (!this.PostProgressInc(s, ctx, 22)) {
                         return Microsoft.XLANGs.Core.StopConditions.Paused;
                     }
@@ -1136,7 +1136,7 @@ namespace PurchaseOrderSystem {
                         return Microsoft.XLANGs.Core.StopConditions.Paused;
                     }
                     EventData __event3 = new EventData(Operation.End | Operation.Construct);
-                    __event3.Messages.Add(_exceptionHandler0.__POOut);
+                    __event3.Messages.Add(_bodyContext1.__POOut);
                     this.Tracker.FireEvent(ProcessPO.__eventLocations[13], __event3, _stateMgrs[1].TrackDataStream);
                     if (this.IsDebugged) {
                         return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
@@ -1157,17 +1157,17 @@ namespace PurchaseOrderSystem {
                     }
                     goto case 25;
                 case 25:
-                    __messagetype_PurchaseOrderSystem_PO __msg4 = new __messagetype_PurchaseOrderSystem_PO("POOut", _exceptionHandler0);
-                    __msg4.CopyFrom(_exceptionHandler0.__POMsg);
+                    __messagetype_PurchaseOrderSystem_PO __msg4 = new __messagetype_PurchaseOrderSystem_PO("POOut", _bodyContext1);
+                    __msg4.CopyFrom(_bodyContext1.__POMsg);
                     Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;
                     __msg4.SetPropertyValue(typeof(PurchaseOrderSystem.PropertySchema.POStatus), "REJECTED");
                     Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;
-                    if ((_exceptionHandler0.__POOut != null)) {
-                        ctx.UnrefMessage(_exceptionHandler0.__POOut);
+                    if ((_bodyContext1.__POOut != null)) {
+                        ctx.UnrefMessage(_bodyContext1.__POOut);
                     }
-                    _exceptionHandler0.__POOut = __msg4;
-                    ctx.RefMessage(_exceptionHandler0.__POOut);
-                    _exceptionHandler0.__POOut.ConstructionCompleteEvent(false);
+                    _bodyContext1.__POOut = __msg4;
+                    ctx.RefMessage(_bodyContext1.__POOut);
+                    _bodyContext1.__POOut.ConstructionCompleteEvent(false);
                     if (!this.PostProgressInc(s, ctx, 26)) {
                         return Microsoft.XLANGs.Core.StopConditions.Paused;
                     }
@@ -1177,7 +1177,7 @@ namespace PurchaseOrderSystem {
                         return Microsoft.XLANGs.Core.StopConditions.Paused;
                     }
                     EventData __event4 = new EventData(Operation.End | Operation.Construct);
-                    __event4.Messages.Add(_exceptionHandler0.__POOut);
+                    __event4.Messages.Add(_bodyContext1.__POOut);
                     this.Tracker.FireEvent(ProcessPO.__eventLocations[15], __event4, _stateMgrs[1].TrackDataStream);
                     if (this.IsDebugged) {
                         return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
@@ -1187,11 +1187,11 @@ namespace PurchaseOrderSystem {
                     if (!this.PreProgressInc(s, ctx, 28)) {
                         return Microsoft.XLANGs.Core.StopConditions.Paused;
                     }
-                    if ((((_exceptionHandler0 != null) 
-                                && (_exceptionHandler0.__POMsg != null))))
+                    if ((((_bodyContext1 != null) 
+                                && (_bodyContext1.__POMsg != null))))
                     {
-                        ctx.UnrefMessage(_exceptionHandler0.__POMsg);
-                        _exceptionHandler0.__POMsg = null;
+                        ctx.UnrefMessage(_bodyContext1.__POMsg);
+                        _bodyContext1.__POMsg = null;
                     }
                     this.Tracker.FireEvent(ProcessPO.__eventLocations[16], ProcessPO.__eventData[7], _stateMgrs[1].TrackDataStream);
                     if (this.IsDebugged) {
@@ -1208,8 +1208,8 @@ namespace PurchaseOrderSystem {
                     }
                     goto case 29;
                 case 29:
-                    System.Diagnostics.EventLog.WriteEntry("PurchaseOrderSystem - PO", ((("PO: " + System.Convert.ToString(_exceptionHandler0.__POOut.GetPropertyValueThrows(typeof(PurchaseOrderSystem.PropertySchema.PONum)))) 
-                                + (" has been " + System.Convert.ToString(_exceptionHandler0.__POOut.GetPropertyValueThrows(typeof(PurchaseOrderSystem.PropertySchema.POStatus))))) 
+                    System.Diagnostics.EventLog.WriteEntry("PurchaseOrderSystem - PO", ((("PO: " + System.Convert.ToString(_bodyContext1.__POOut.GetPropertyValueThrows(typeof(PurchaseOrderSystem.PropertySchema.PONum)))) 
+                                + (" has been " + System.Convert.ToString(_bodyContext1.__POOut.GetPropertyValueThrows(typeof(PurchaseOrderSystem.PropertySchema.POStatus))))) 
                                 + "."));
                     Microsoft.XLANGs.Core.Service.RootService.CommitStateManager.UserCodeCalled = true;
                     if (!this.PostProgressInc(s, ctx, 30)) {
@@ -1235,7 +1235,7 @@ namespace PurchaseOrderSystem {
                     }
                     goto case 32;
                 case 32:
-                    if (!_exceptionHandler0.PrepareToPendingCommit(s)) {
+                    if (!_bodyContext1.PrepareToPendingCommit(s)) {
                         return Microsoft.XLANGs.Core.StopConditions.Blocked;
                     }
                     if (!this.PostProgressInc(s, ctx, 33)) {
@@ -1246,9 +1246,9 @@ namespace PurchaseOrderSystem {
                     if (!this.PreProgressInc(s, ctx, 34)) {
                         return Microsoft.XLANGs.Core.StopConditions.Paused;
                     }
-                    POOutPort.SendMessage(0, _exceptionHandler0.__POOut, null, null, _exceptionHandler0, s, Microsoft.XLANGs.Core.ActivityFlags.NextActivityPersists);
+                    POOutPort.SendMessage(0, _bodyContext1.__POOut, null, null, _bodyContext1, s, Microsoft.XLANGs.Core.ActivityFlags.NextActivityPersists);
                     if ((POOutPort != null)) {
-                        POOutPort.Close(_exceptionHandler0, s);
+                        POOutPort.Close(_bodyContext1, s);
                         POOutPort = null;
                     }
                     if (((stopOn & StopConditions.OutgoingRqst) 
@@ -1263,14 +1263,14 @@ namespace PurchaseOrderSystem {
                         return Microsoft.XLANGs.Core.StopConditions.Paused;
                     }
                     EventData __event5 = new EventData(Operation.End | Operation.Send);
-                    __event5.Messages.Add(_exceptionHandler0.__POOut);
+                    __event5.Messages.Add(_bodyContext1.__POOut);
                     __event5.PortName = "POOutPort";
                     this.Tracker.FireEvent(ProcessPO.__eventLocations[20], __event5, _stateMgrs[1].TrackDataStream);
-                    if ((((_exceptionHandler0 != null) 
-                                && (_exceptionHandler0.__POOut != null))))
+                    if ((((_bodyContext1 != null) 
+                                && (_bodyContext1.__POOut != null))))
                     {
-                        ctx.UnrefMessage(_exceptionHandler0.__POOut);
-                        _exceptionHandler0.__POOut = null;
+                        ctx.UnrefMessage(_bodyContext1.__POOut);
+                        _bodyContext1.__POOut = null;
                     }
                     if (this.IsDebugged) {
                         return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
@@ -1286,7 +1286,7 @@ namespace PurchaseOrderSystem {
                     }
                     goto case 36;
                 case 36:
-                    if (!_exceptionHandler0.CleanupAndPrepareToCommit(s)) {
+                    if (!_bodyContext1.CleanupAndPrepareToCommit(s)) {
                         return Microsoft.XLANGs.Core.StopConditions.Blocked;
                     }
                     if (!this.PostProgressInc(s, ctx, 37)) {
@@ -1297,7 +1297,7 @@ namespace PurchaseOrderSystem {
                     if (!this.PreProgressInc(s, ctx, 38)) {
                         return Microsoft.XLANGs.Core.StopConditions.Paused;
                     }
-                    _exceptionHandler0.OnCommit();
+                    _bodyContext1.OnCommit();
                     goto case 38;
                 case 38:
                     s.SegmentDone();
