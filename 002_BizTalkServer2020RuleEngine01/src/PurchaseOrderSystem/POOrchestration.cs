@@ -35,8 +35,7 @@ namespace PurchaseOrderSystem {
         }
         
         public override Microsoft.XLANGs.Core.PortBase Clone() {
-            global::PurchaseOrderSystem.POAckPortType __p = new global::PurchaseOrderSystem.POAckPortType(this);
-            return __p;
+            return new global::PurchaseOrderSystem.POAckPortType(this);
         }
 
         public static System.Collections.Hashtable OperationsInformation
@@ -68,8 +67,7 @@ namespace PurchaseOrderSystem {
         }
         
         public override Microsoft.XLANGs.Core.PortBase Clone() {
-            global::PurchaseOrderSystem.POInPortType __p = new global::PurchaseOrderSystem.POInPortType(this);
-            return __p;
+            return new global::PurchaseOrderSystem.POInPortType(this);
         }
 
         public static System.Collections.Hashtable OperationsInformation
@@ -101,8 +99,7 @@ namespace PurchaseOrderSystem {
         }
         
         public override Microsoft.XLANGs.Core.PortBase Clone() {
-            global::PurchaseOrderSystem.POOutPortType __p = new global::PurchaseOrderSystem.POOutPortType(this);
-            return __p;
+            return new global::PurchaseOrderSystem.POOutPortType(this);
         }
 
         public static System.Collections.Hashtable OperationsInformation

@@ -725,11 +725,10 @@ namespace PurchaseOrderSystem {
         }
         
         private void ConstructorHelper() {
-            ProcessPO svc = this;
-            svc._segments = new Microsoft.XLANGs.Core.Segment[] {
+            _segments = new Microsoft.XLANGs.Core.Segment[] {
                     new Microsoft.XLANGs.Core.Segment(new Microsoft.XLANGs.Core.Segment.SegmentCode(segment0), 0, 0, 0),
                     new Microsoft.XLANGs.Core.Segment(new Microsoft.XLANGs.Core.Segment.SegmentCode(segment1), 1, 1, 1)};
-            svc._Locks = 0;
+            _Locks = 0;
             _rootContext = new __ProcessPO_root_0(this);
             _stateMgrs = new Microsoft.XLANGs.Core.IStateManager[2];
             _stateMgrs[0] = _rootContext;
@@ -917,7 +916,7 @@ namespace PurchaseOrderSystem {
                     }
                     goto case 3;
                 case 3:
-                    if (!POInPort.GetMessageId(_rootContext0.__subWrapper0.getSubscription((Microsoft.XLANGs.Core.Service)(this)), s, _bodyContext1, out env)) {
+                    if (!POInPort.GetMessageId(_rootContext0.__subWrapper0.getSubscription(this), s, _bodyContext1, out env)) {
                         return Microsoft.XLANGs.Core.StopConditions.Blocked;
                     }
                     if ((_bodyContext1.__POMsg != null)) {
@@ -1093,8 +1092,7 @@ namespace PurchaseOrderSystem {
                     }
                     goto case 19;
                 case 19:
-                    bool __expressionStatementResult0 = (System.Convert.ToInt32(_bodyContext1.__POMsg.GetPropertyValueThrows(typeof(PurchaseOrderSystem.PropertySchema.POAmount))) < 1000);
-                    if (!__expressionStatementResult0) {
+                    if (!(System.Convert.ToInt32(_bodyContext1.__POMsg.GetPropertyValueThrows(typeof(PurchaseOrderSystem.PropertySchema.POAmount))) < 1000)) {
                         if (!this.PostProgressInc(s, ctx, 24)) {
                             return Microsoft.XLANGs.Core.StopConditions.Paused;
                         }
