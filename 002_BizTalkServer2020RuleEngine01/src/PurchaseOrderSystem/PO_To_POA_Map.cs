@@ -81,7 +81,7 @@ public string DateCurrentDate()
             get
             {
                 string[] _SrcSchemas = new string[1];
-                _SrcSchemas[0] = @"PurchaseOrderSystem.PO";
+                _SrcSchemas[0] = _strSrcSchemasList0;
                 return _SrcSchemas;
             }
         }
@@ -91,7 +91,7 @@ public string DateCurrentDate()
             get
             {
                 string[] _TrgSchemas = new string[1];
-                _TrgSchemas[0] = @"PurchaseOrderSystem.POA";
+                _TrgSchemas[0] = _strTrgSchemasList0;
                 return _TrgSchemas;
             }
         }
